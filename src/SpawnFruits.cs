@@ -28,6 +28,7 @@ public class SpawnFruits : MonoBehaviour {
 		// timeScale persists across scene loads, and pause and game over leave it at 0, so it is
 		// reset here.
 		Time.timeScale = 1;
+		Knief.isgameover = false;
 		count = 0;
 		endscene.gameObject.SetActive (false);
 		// First fruit after 1 second, then every timeo seconds, on scaled time, so spawning stops
