@@ -71,7 +71,8 @@ public class SpawnFruits : MonoBehaviour {
 
 		}
 
-		if (Input.anyKeyDown) {
+		// timeScale is 0 while paused and after game over: those taps throw no knife and score nothing.
+		if (Input.anyKeyDown && Time.timeScale > 0) {
 			spawnKnief ();
 			SoundManager.acInstance.PlayTapsound ();
 			count++;
