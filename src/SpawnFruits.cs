@@ -36,7 +36,7 @@ public class SpawnFruits : MonoBehaviour {
 		InvokeRepeating ("spwanfruit",1,timeo);
 		// Returns 0 when no best score has been saved yet.
 		higesttime = PlayerPrefs.GetInt ("higesttime");
-		countText.text = string.Empty +count.ToString ();
+		countText.text = count.ToString ();
 		scoretext.text = string.Empty;
 		highscoretext.text = string.Empty;
 	}
@@ -76,7 +76,7 @@ public class SpawnFruits : MonoBehaviour {
 			spawnKnief ();
 			SoundManager.acInstance.PlayTapsound ();
 			count++;
-			countText.text = string.Empty + count.ToString ();
+			countText.text = count.ToString ();
 
 		}
 	}
